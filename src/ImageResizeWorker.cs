@@ -56,6 +56,8 @@ namespace ImageManager
                     }
                 }
 
+                pictures.Sort(StringComparer.OrdinalIgnoreCase);
+
                 form.BeginInvoke_InitializeProgressBar(pictures.Count);
 
                 // 2) Resize them one by one until Stop() is called. Numbers in the new names are
