@@ -56,6 +56,7 @@ namespace ImageManager
                     }
                 }
 
+                // In name order, so that the running numbers follow the names.
                 pictures.Sort(StringComparer.OrdinalIgnoreCase);
 
                 form.BeginInvoke_InitializeProgressBar(pictures.Count);
