@@ -194,8 +194,10 @@ namespace ImageManager
                 return;
             }
             // Trailing separators are removed so that "C:\A\" and "C:\A" count as the same folder
-            // in the comparisons below.
-            sourceFolder = sourceFolder.TrimEnd(new char[] { '\\', '/' });
+            // in the comparisons below. A root such as "C:\" keeps one, since "C:" alone names the
+            // drive's current folder.
+            string trimmedSource = sourceFolder.TrimEnd(new char[] { '\\', '/' });
+            sourceFolder = (trimmedSource.Length == 0 || trimmedSource.EndsWith(":")) ? trimmedSource + "\\" : trimmedSource;
 
             if (!Directory.Exists(sourceFolder))
             {
@@ -211,7 +213,8 @@ namespace ImageManager
                 MessageWindow.ShowError(this, "\r\n\r\nChoose target folder");
                 return;
             }
-            targetFolder = targetFolder.TrimEnd(new char[] { '\\', '/' });
+            string trimmedTarget = targetFolder.TrimEnd(new char[] { '\\', '/' });
+            targetFolder = (trimmedTarget.Length == 0 || trimmedTarget.EndsWith(":")) ? trimmedTarget + "\\" : trimmedTarget;
 
             // 3) Verify target and source aren't same
             // ---------------------------------------

@@ -16,15 +16,17 @@ namespace ImageManager.Tests
         [InlineData("source", "", "30", "", "Choose target folder")]
         [InlineData("source", "source", "30", "", "Source and Target folders cannot be same")]
         [InlineData("source", "share", "30", "", "Source and Target folders refer to same location")]
+        [InlineData("root", "root", "30", "", "Source and Target folders cannot be same")]
         [InlineData("source", "target", "abc", "", "Size Change Ratio must be a positive integer")]
         [InlineData("source", "target", "0", "", "Size Change Ratio must be a positive integer")]
         [InlineData("source", "target", "30", "my.jpg", "Don't use the following character in the file name prefix: .")]
         public void ChecksRefuseTheRunWithTheirError(string source, string target, string ratio, string prefix, string error)
         {
             string folder = Ui.NewFolder();
-            string sourceText = source == "missing" ? folder + "\\missing" : source == "" ? "" : folder;
+            // A root keeps its separator: "/" here, as "C:\" on Windows.
+            string sourceText = source == "root" ? "/" : source == "missing" ? folder + "\\missing" : source == "" ? "" : folder;
             // The same folder as the machine's admin share: "\\PC1\" + the local path.
-            string targetText = target == "source" ? folder + "\\" : target == "share" ? "\\\\" + Environment.MachineName + "\\" + folder : target == "" ? "" : folder + "\\out";
+            string targetText = target == "root" ? "/" : target == "source" ? folder + "\\" : target == "share" ? "\\\\" + Environment.MachineName + "\\" + folder : target == "" ? "" : folder + "\\out";
             using (ImgMngrMainForm form = Ui.Start())
             {
                 Ui.Get<TextBox>(form, "textBoxSourceLocation").Text = sourceText;
