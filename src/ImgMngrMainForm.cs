@@ -183,6 +183,15 @@ namespace ImageManager
             this.BeginInvoke(new FinalizeProgressbarCallBack(FinalizeProgressbar));
         }
 
+        private static string TrimFolder(string folder)
+        {
+            // Trailing separators are removed so that "C:\A\" and "C:\A" count as the same folder
+            // in the comparisons of DoScale. A root such as "C:\" keeps one, since "C:" alone names
+            // the drive's current folder.
+            string trimmed = folder.TrimEnd(new char[] { '\\', '/' });
+            return (trimmed.Length == 0 || trimmed.EndsWith(":")) ? trimmed + "\\" : trimmed;
+        }
+
         private void DoScale()
         {
             // 1) Verify source exists
@@ -193,11 +202,7 @@ namespace ImageManager
                 MessageWindow.ShowError(this, "\r\n\r\nChoose source folder");
                 return;
             }
-            // Trailing separators are removed so that "C:\A\" and "C:\A" count as the same folder
-            // in the comparisons below. A root such as "C:\" keeps one, since "C:" alone names the
-            // drive's current folder.
-            string trimmedSource = sourceFolder.TrimEnd(new char[] { '\\', '/' });
-            sourceFolder = (trimmedSource.Length == 0 || trimmedSource.EndsWith(":")) ? trimmedSource + "\\" : trimmedSource;
+            sourceFolder = TrimFolder(sourceFolder);
 
             if (!Directory.Exists(sourceFolder))
             {
@@ -213,8 +218,7 @@ namespace ImageManager
                 MessageWindow.ShowError(this, "\r\n\r\nChoose target folder");
                 return;
             }
-            string trimmedTarget = targetFolder.TrimEnd(new char[] { '\\', '/' });
-            targetFolder = (trimmedTarget.Length == 0 || trimmedTarget.EndsWith(":")) ? trimmedTarget + "\\" : trimmedTarget;
+            targetFolder = TrimFolder(targetFolder);
 
             // 3) Verify target and source aren't same
             // ---------------------------------------
